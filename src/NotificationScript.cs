@@ -14,6 +14,7 @@ public class NotificationScript : MonoBehaviour
 
     public void ShowMessage(string msg)
     {
+        gameObject.SetActive(true);
         StartCoroutine(ShowNoti(2));
         txt.text = msg;
     }
