@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class sceneLeftRight : MonoBehaviour {
     public Vector2 original;
-    bool check = true;
+    bool sliding = true;
 
     // Use this for initialization
     void Start () {
@@ -15,13 +15,13 @@ public class sceneLeftRight : MonoBehaviour {
     void OnEnable()
     {
         // Reset on every enable so the slide replays each time the panel is shown.
-        this.check = true;
+        this.sliding = true;
         this.gameObject.GetComponent<RectTransform>().anchoredPosition = this.original;
     }
 
     void FixedUpdate () {
 
-        if(this.check)
+        if(this.sliding)
         { if (this.gameObject.GetComponent<RectTransform>().anchoredPosition.x != 0)
             {
                 Vector2 temp = this.gameObject.GetComponent<RectTransform>().anchoredPosition;
@@ -33,7 +33,7 @@ public class sceneLeftRight : MonoBehaviour {
             else
             {
                 this.gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(0f, 0f);
-                check = false;
+                sliding = false;
             }
         }
 
